@@ -1,0 +1,142 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace SoldaVo.Forms
+{
+    /// <summary>
+    /// Modal sign-up form; the field values are not kept anywhere after it closes.
+    /// </summary>
+    public class RegisterForm : Form
+    {
+        public RegisterForm()
+        {
+            Text = "SoldaVo - Register";
+
+            StartPosition =
+                FormStartPosition.CenterParent;
+
+            ClientSize =
+                new Size(500, 480);
+
+            BackColor =
+                Color.FromArgb(14, 10, 22);
+
+            ForeColor =
+                Color.White;
+
+            Label title =
+                new Label
+                {
+                    Text =
+                        "Create Account",
+
+                    Font =
+                        new Font(
+                            "Segoe UI",
+                            25,
+                            FontStyle.Bold),
+
+                    AutoSize = true,
+
+                    Location =
+                        new Point(40, 35)
+                };
+
+            // Each field is 65 pixels below the one before it.
+            TextBox username =
+                CreateTextBox(
+                    "Username",
+                    110);
+
+            TextBox email =
+                CreateTextBox(
+                    "Email",
+                    175);
+
+            TextBox password =
+                CreateTextBox(
+                    "Password",
+                    240);
+
+            password.UseSystemPasswordChar = true;
+
+            Button create =
+                new Button
+                {
+                    Text =
+                        "Create Account",
+
+                    Location =
+                        new Point(40, 320),
+
+                    Size =
+                        new Size(400, 45),
+
+                    FlatStyle =
+                        FlatStyle.Flat,
+
+                    BackColor =
+                        Color.FromArgb(
+                            104,
+                            55,
+                            190),
+
+                    ForeColor =
+                        Color.White
+                };
+
+            create.Click +=
+                (s, e) =>
+                {
+                    // Placeholder: the fields are not read and no service is called.
+                    MessageBox.Show(
+                        "Registration API will be connected here.",
+                        "SoldaVo");
+                };
+
+            Controls.Add(title);
+
+            Controls.Add(username);
+
+            Controls.Add(email);
+
+            Controls.Add(password);
+
+            Controls.Add(create);
+        }
+
+        /// <summary>
+        /// The placeholder text is not applied, so the fields have no visible labels.
+        /// </summary>
+        private TextBox CreateTextBox(
+            string placeholder,
+            int y)
+        {
+            // With a single-line TextBox, Height may be reset to fit the font.
+            TextBox textBox =
+                new TextBox
+                {
+                    Location =
+                        new Point(40, y),
+
+                    Width = 400,
+
+                    Height = 32,
+
+                    BackColor =
+                        Color.FromArgb(
+                            30,
+                            25,
+                            42),
+
+                    ForeColor =
+                        Color.White,
+
+                    BorderStyle =
+                        BorderStyle.FixedSingle
+                };
+
+            return textBox;
+        }
+    }
+}
