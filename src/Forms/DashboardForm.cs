@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace SoldaVo.Forms
 {
     /// <summary>
-    /// Not opened from the MainForm sidebar; it centers on screen because it has no owner.
+    /// Opened by LoginForm after a successful login; it centers on screen because it has no owner.
     /// </summary>
     public class DashboardForm : Form
     {

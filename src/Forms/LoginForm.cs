@@ -1,10 +1,12 @@
 using System.Drawing;
 using System.Windows.Forms;
+using SoldaVo.Models;
+using SoldaVo.Services;
 
 namespace SoldaVo.Forms
 {
     /// <summary>
-    /// Modal login dialog; the text boxes are fields so a future handler can read them.
+    /// Modal login dialog; the text boxes are fields so the Login handler can read them.
     /// </summary>
     public class LoginForm : Form
     {
@@ -146,14 +148,34 @@ namespace SoldaVo.Forms
         }
 
         /// <summary>
-        /// Placeholder handler: it reads neither field and calls no service.
+        /// Sends both fields to AuthService; on success opens the Dashboard and closes, otherwise shows
+        /// the API's message.
         /// </summary>
-        private void Login_Click(
+        private async void Login_Click(
             object sender,
             System.EventArgs e)
         {
+            ApiResponse<User> response =
+                await new AuthService().LoginAsync(
+                    new LoginRequest
+                    {
+                        UsernameOrEmail = username.Text,
+
+                        Password = password.Text
+                    });
+
+            if (response.Success)
+            {
+                new DashboardForm()
+                    .Show();
+
+                Close();
+
+                return;
+            }
+
             MessageBox.Show(
-                "API authentication will be connected here.",
+                response.Message,
                 "SoldaVo",
                 MessageBoxButtons.OK,
                 MessageBoxIcon.Information);

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using SoldaVo.Helpers;
+using SoldaVo.Models;
 
 namespace SoldaVo.Forms
 {
@@ -13,6 +14,10 @@ namespace SoldaVo.Forms
         private Panel content;
         private Label title;
         private Label status;
+
+        // One AppSettings for the whole run, so each Settings dialog starts from the last choices.
+        private readonly AppSettings settings =
+            new AppSettings();
 
         public MainForm()
         {
@@ -184,7 +189,7 @@ namespace SoldaVo.Forms
             settingsButton.Click +=
                 (s, e) =>
                 {
-                    new SettingsForm()
+                    new SettingsForm(settings)
                         .ShowDialog(this);
                 };
 

@@ -1,10 +1,12 @@
 using System.Drawing;
 using System.Windows.Forms;
+using SoldaVo.Models;
+using SoldaVo.Services;
 
 namespace SoldaVo.Forms
 {
     /// <summary>
-    /// Modal sign-up form; the field values are not kept anywhere after it closes.
+    /// Modal sign-up form; Create Account sends the three fields to AuthService.
     /// </summary>
     public class RegisterForm : Form
     {
@@ -86,12 +88,27 @@ namespace SoldaVo.Forms
                 };
 
             create.Click +=
-                (s, e) =>
+                async (s, e) =>
                 {
-                    // Placeholder: the fields are not read and no service is called.
+                    ApiResponse<User> response =
+                        await new AuthService().RegisterAsync(
+                            new RegisterRequest
+                            {
+                                Username = username.Text,
+
+                                Email = email.Text,
+
+                                Password = password.Text
+                            });
+
                     MessageBox.Show(
-                        "Registration API will be connected here.",
+                        response.Message,
                         "SoldaVo");
+
+                    if (response.Success)
+                    {
+                        Close();
+                    }
                 };
 
             Controls.Add(title);
@@ -106,12 +123,23 @@ namespace SoldaVo.Forms
         }
 
         /// <summary>
-        /// The placeholder text is not applied, so the fields have no visible labels.
+        /// Adds the placeholder text as a label 25 pixels above the box, as LoginForm labels its boxes.
         /// </summary>
         private TextBox CreateTextBox(
             string placeholder,
             int y)
         {
+            Controls.Add(
+                new Label
+                {
+                    Text = placeholder,
+
+                    AutoSize = true,
+
+                    Location =
+                        new Point(42, y - 25)
+                });
+
             // With a single-line TextBox, Height may be reset to fit the font.
             TextBox textBox =
                 new TextBox

@@ -1,15 +1,16 @@
 using System.Drawing;
 using System.Windows.Forms;
+using SoldaVo.Models;
 
 namespace SoldaVo.Forms
 {
     /// <summary>
-    /// Changes here are not saved or applied anywhere, and each new dialog starts with every box
-    /// checked.
+    /// Each box starts from the AppSettings it is given and writes every change back to it; nothing
+    /// saves them to a file or applies them yet.
     /// </summary>
     public class SettingsForm : Form
     {
-        public SettingsForm()
+        public SettingsForm(AppSettings settings)
         {
             Text = "SoldaVo - Settings";
 
@@ -42,13 +43,12 @@ namespace SoldaVo.Forms
                         new Point(35, 30)
                 };
 
-            // Initial states match the AppSettings defaults, but neither reads the other.
             CheckBox dark =
                 new CheckBox
                 {
                     Text = "Dark Mode",
 
-                    Checked = true,
+                    Checked = settings.DarkMode,
 
                     AutoSize = true,
 
@@ -61,7 +61,7 @@ namespace SoldaVo.Forms
                 {
                     Text = "Automatic Updates",
 
-                    Checked = true,
+                    Checked = settings.AutoUpdate,
 
                     AutoSize = true,
 
@@ -74,12 +74,30 @@ namespace SoldaVo.Forms
                 {
                     Text = "Notifications",
 
-                    Checked = true,
+                    Checked = settings.Notifications,
 
                     AutoSize = true,
 
                     Location =
                         new Point(40, 190)
+                };
+
+            dark.CheckedChanged +=
+                (s, e) =>
+                {
+                    settings.DarkMode = dark.Checked;
+                };
+
+            updates.CheckedChanged +=
+                (s, e) =>
+                {
+                    settings.AutoUpdate = updates.Checked;
+                };
+
+            notifications.CheckedChanged +=
+                (s, e) =>
+                {
+                    settings.Notifications = notifications.Checked;
                 };
 
             Controls.Add(title);

@@ -1,8 +1,8 @@
 namespace SoldaVo.Models
 {
     /// <summary>
-    /// Defaults match the initial checkbox states in SettingsForm, but nothing here loads or saves
-    /// them.
+    /// MainForm keeps one instance that SettingsForm reads and writes; nothing loads or saves it to
+    /// a file.
     /// </summary>
     public class AppSettings
     {

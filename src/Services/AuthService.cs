@@ -4,8 +4,8 @@ using SoldaVo.Models;
 namespace SoldaVo.Services
 {
     /// <summary>
-    /// Both methods are stubs that never contact a server and always return Success = false with a
-    /// message for the caller to show.
+    /// Sends logins and registrations to the API; a refusal or a failure comes back as
+    /// Success = false with a message for the caller to show.
     /// </summary>
     public class AuthService
     {
@@ -16,27 +16,18 @@ namespace SoldaVo.Services
             api = new ApiService();
         }
 
-        public async Task<ApiResponse<User>> LoginAsync(LoginRequest request)
+        public Task<ApiResponse<User>> LoginAsync(LoginRequest request)
         {
-            // Short delay so callers awaiting this see a real asynchronous completion.
-            await Task.Delay(100);
-
-            return new ApiResponse<User>
-            {
-                Success = false,
-                Message = "Authentication API is not connected yet."
-            };
+            return api.PostAsync<User>(
+                "auth/login",
+                request);
         }
 
-        public async Task<ApiResponse<User>> RegisterAsync(RegisterRequest request)
+        public Task<ApiResponse<User>> RegisterAsync(RegisterRequest request)
         {
-            await Task.Delay(100);
-
-            return new ApiResponse<User>
-            {
-                Success = false,
-                Message = "Registration API is not connected yet."
-            };
+            return api.PostAsync<User>(
+                "auth/register",
+                request);
         }
     }
 }
