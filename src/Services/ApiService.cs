@@ -22,8 +22,9 @@ namespace SoldaVo.Services
         public ApiService()
         {
             baseUrl =
-                Environment.GetEnvironmentVariable("API_BASE_URL")
-                ?? new AppSettings().ApiBaseUrl;
+                (Environment.GetEnvironmentVariable("API_BASE_URL")
+                 ?? new AppSettings().ApiBaseUrl)
+                .TrimEnd('/');
         }
 
         public async Task<ApiResponse<T>> PostAsync<T>(
@@ -46,7 +47,7 @@ namespace SoldaVo.Services
 
                 using (HttpResponseMessage response =
                        await client.PostAsync(
-                           baseUrl.TrimEnd('/') + "/" + path,
+                           baseUrl + "/" + path,
                            json))
                 {
                     string text =
