@@ -167,37 +167,52 @@ namespace SoldaVo.Forms
                 (s, e) =>
                 {
                     // Each click opens a new modal dialog owned by this form, so the main window
-                    // is blocked until it closes.
-                    new LoginForm()
-                        .ShowDialog(this);
+                    // is blocked until it closes; the dialog is disposed once it has closed.
+                    using (LoginForm loginForm =
+                           new LoginForm())
+                    {
+                        loginForm.ShowDialog(this);
+                    }
                 };
 
             registerButton.Click +=
                 (s, e) =>
                 {
-                    new RegisterForm()
-                        .ShowDialog(this);
+                    using (RegisterForm registerForm =
+                           new RegisterForm())
+                    {
+                        registerForm.ShowDialog(this);
+                    }
                 };
 
             downloadButton.Click +=
                 (s, e) =>
                 {
-                    new DownloadForm()
-                        .ShowDialog(this);
+                    using (DownloadForm downloadForm =
+                           new DownloadForm())
+                    {
+                        downloadForm.ShowDialog(this);
+                    }
                 };
 
             settingsButton.Click +=
                 (s, e) =>
                 {
-                    new SettingsForm(settings)
-                        .ShowDialog(this);
+                    using (SettingsForm settingsForm =
+                           new SettingsForm(settings))
+                    {
+                        settingsForm.ShowDialog(this);
+                    }
                 };
 
             aboutButton.Click +=
                 (s, e) =>
                 {
-                    new AboutForm()
-                        .ShowDialog(this);
+                    using (AboutForm aboutForm =
+                           new AboutForm())
+                    {
+                        aboutForm.ShowDialog(this);
+                    }
                 };
 
             sidebar.Controls.Add(homeButton);
