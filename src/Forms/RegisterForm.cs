@@ -141,7 +141,7 @@ namespace SoldaVo.Forms
                 });
 
             // With a single-line TextBox, Height may be reset to fit the font.
-            TextBox textBox =
+            return
                 new TextBox
                 {
                     Location =
@@ -163,8 +163,6 @@ namespace SoldaVo.Forms
                     BorderStyle =
                         BorderStyle.FixedSingle
                 };
-
-            return textBox;
         }
     }
 }
