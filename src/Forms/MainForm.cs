@@ -167,52 +167,37 @@ namespace SoldaVo.Forms
                 (s, e) =>
                 {
                     // Each click opens a new modal dialog owned by this form, so the main window
-                    // is blocked until it closes; the dialog is disposed once it has closed.
-                    using (LoginForm loginForm =
-                           new LoginForm())
-                    {
-                        loginForm.ShowDialog(this);
-                    }
+                    // is blocked until it closes.
+                    ShowOwnedDialog(
+                        new LoginForm());
                 };
 
             registerButton.Click +=
                 (s, e) =>
                 {
-                    using (RegisterForm registerForm =
-                           new RegisterForm())
-                    {
-                        registerForm.ShowDialog(this);
-                    }
+                    ShowOwnedDialog(
+                        new RegisterForm());
                 };
 
             downloadButton.Click +=
                 (s, e) =>
                 {
-                    using (DownloadForm downloadForm =
-                           new DownloadForm())
-                    {
-                        downloadForm.ShowDialog(this);
-                    }
+                    ShowOwnedDialog(
+                        new DownloadForm());
                 };
 
             settingsButton.Click +=
                 (s, e) =>
                 {
-                    using (SettingsForm settingsForm =
-                           new SettingsForm(settings))
-                    {
-                        settingsForm.ShowDialog(this);
-                    }
+                    ShowOwnedDialog(
+                        new SettingsForm(settings));
                 };
 
             aboutButton.Click +=
                 (s, e) =>
                 {
-                    using (AboutForm aboutForm =
-                           new AboutForm())
-                    {
-                        aboutForm.ShowDialog(this);
-                    }
+                    ShowOwnedDialog(
+                        new AboutForm());
                 };
 
             sidebar.Controls.Add(homeButton);
@@ -324,6 +309,17 @@ namespace SoldaVo.Forms
             Controls.Add(content);
 
             Controls.Add(sidebar);
+        }
+
+        /// <summary>
+        /// Shows the dialog modally with this form as owner and disposes it once it has closed.
+        /// </summary>
+        private void ShowOwnedDialog(Form dialog)
+        {
+            using (dialog)
+            {
+                dialog.ShowDialog(this);
+            }
         }
 
         /// <summary>
